@@ -22,9 +22,11 @@ public static class MenuSahnesi
         var menu = menuNesnesi.AddComponent<AnaMenuYoneticisi>();
         menu.OyuncuBir = new GameObject("OyuncuBir").AddComponent<TMP_InputField>();
         menu.OyuncuIki = new GameObject("OyuncuIki").AddComponent<TMP_InputField>();
-        // The wheel looks up PnlCark before the menu hides it.
-        carkNesnesi.SendMessage("Start");
+        // As the engine does: every Awake, then every Start; here the menu's Start runs before the wheel's.
+        carkNesnesi.SendMessage("Awake");
+        menuNesnesi.SendMessage("Awake");
         menuNesnesi.SendMessage("Start");
+        carkNesnesi.SendMessage("Start");
         return (menu, cark, bolumler, isimler, pnlCark, btnCevir);
     }
 

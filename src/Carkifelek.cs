@@ -13,7 +13,7 @@ public class Carkifelek : MonoBehaviour
 {
     Button cevir;
     GameObject PnlOyuncuIsimleri, PnlCark;
-    void Start()
+    void Awake()
     {
         transform.eulerAngles = new Vector3(0, 0, 0);
         PnlCark = GameObject.Find("PnlCark");
