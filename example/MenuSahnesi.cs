@@ -1,4 +1,4 @@
-// Does the engine's part for the menu scene (build index 0): creates its objects, calls Start,
+// Does the engine's part for the menu scene (build index 0): creates its objects, calls Awake then Start,
 // then turns lines of standard input into clicks and typed names.
 using System;
 using TMPro;
