@@ -39,24 +39,24 @@ public class AnaMenuYoneticisi : MonoBehaviour
     }
     public void Basla() 
     {
-        string oyunuci1 = OyuncuBir.text.ToString();
-        string oyunuci2 = OyuncuIki.text.ToString();
+        string oyuncu1 = OyuncuBir.text.ToString();
+        string oyuncu2 = OyuncuIki.text.ToString();
 
-        if (oyunuci1.Length == 0)
+        if (oyuncu1.Length == 0)
         {
             PlayerPrefs.SetString("Oyuncubir", "Sol Oyuncu");
         }
         else
         {
-            PlayerPrefs.SetString("Oyuncubir", oyunuci1);
+            PlayerPrefs.SetString("Oyuncubir", oyuncu1);
         }
-        if (oyunuci2.Length == 0)
+        if (oyuncu2.Length == 0)
         {
             PlayerPrefs.SetString("Oyuncuiki", "Sağ Oyuncu");
         }
         else
         {
-            PlayerPrefs.SetString("Oyuncuiki", oyunuci2);
+            PlayerPrefs.SetString("Oyuncuiki", oyuncu2);
         }
 
         SceneManager.LoadScene(1);
