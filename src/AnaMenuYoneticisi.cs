@@ -39,8 +39,8 @@ public class AnaMenuYoneticisi : MonoBehaviour
     }
     public void Basla() 
     {
-        string oyuncu1 = OyuncuBir.text.ToString();
-        string oyuncu2 = OyuncuIki.text.ToString();
+        string oyuncu1 = OyuncuBir.text;
+        string oyuncu2 = OyuncuIki.text;
 
         if (oyuncu1.Length == 0)
         {
